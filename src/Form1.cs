@@ -73,7 +73,7 @@ namespace CalleTec
             catch { }
 
             //get combobox comport name
-            String comport = ConnectBox.GetItemText(this.ConnectBox.SelectedItem);
+            String comport = ConnectBox.Text;
 
             //disable button until connected
             try
@@ -103,6 +103,7 @@ namespace CalleTec
             {
                 DataInHandler();
             });
+            dataInHandler.IsBackground = true;
             dataInHandler.Start();
         }
 
@@ -159,6 +160,7 @@ namespace CalleTec
             {
                 UpdateOxygenPressure1(vam, EndAddress);
             });
+            thread.IsBackground = true;
             thread.Start();
         }
 
@@ -198,6 +200,7 @@ namespace CalleTec
             {
                 UpdateOxygenPressure2(vam, EndAddress);
             });
+            thread.IsBackground = true;
             thread.Start();
         }
 
@@ -237,9 +240,9 @@ namespace CalleTec
             }
             else
             {
-                // Log lines lose their last character and get ";" plus a timestamp. "Sending:
-                // p20.5" therefore becomes "Sending: p20.;2024-01-01T12:00:00".
-                text = text.Remove(text.Length - 1) + ";" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + "\n";
+                // Log lines lose a trailing "\r" and get ";" plus a timestamp. "Sending:
+                // p20.5" therefore becomes "Sending: p20.5;2024-01-01T12:00:00".
+                text = text.TrimEnd('\r') + ";" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + "\n";
                 ForcefulAsyncWrite(text, false);
             }
         }
@@ -351,6 +354,9 @@ namespace CalleTec
             }
             catch //break out of during a read fail
             {
+                // A read on a closed port fails at once, so the loop ends there instead of recursing
+                // without end.
+                if (!port.IsOpen) { return; }
                 DataInHandler();
                 return;
             }
