@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,6 +17,7 @@ namespace CalleTec.Tests
     /// </summary>
     public sealed class App : IDisposable
     {
+        public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../"));
         public readonly Form1 Form;
         private readonly Thread thread;
         private Exception failure;
@@ -37,6 +40,39 @@ namespace CalleTec.Tests
         public T Get<T>(string name)
         {
             return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+        }
+
+        /// <summary>
+        /// Chooses the controller stand-in's port and presses Connect.
+        /// </summary>
+        public void Connect()
+        {
+            Invoke(() =>
+            {
+                Get<ComboBox>("ConnectBox").SelectedItem = Controller.Port;
+                Get<Button>("ConnectButton").PerformClick();
+            });
+            Assert.Equal("Connected: " + Controller.Port, LastLog());
+        }
+
+        public string LastLog()
+        {
+            return Invoke(() => Get<ListBox>("OutputList").Items.Cast<string>().LastOrDefault());
+        }
+
+        /// <summary>
+        /// Raises what a user's click on the control raises.
+        /// </summary>
+        public static void Click(Control control)
+        {
+            var click = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            Raise(control, "OnClick", click);
+            Raise(control, "OnMouseClick", click);
+        }
+
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
         public T Invoke<T>(Func<T> read)
@@ -71,6 +107,48 @@ namespace CalleTec.Tests
         {
             if (thread.IsAlive) { Invoke(Form.Close); }
             thread.Join(10000);
+        }
+    }
+}
+
+namespace CalleTec.Tests
+{
+    /// <summary>
+    /// The controller stand-in, started on its own port name.
+    /// </summary>
+    public sealed class Controller : IDisposable
+    {
+        public const string Port = "/dev/ttyUSB9";
+        private readonly Process process;
+
+        public Controller()
+        {
+            process = Process.Start(new ProcessStartInfo(App.Root + "stubs/controller/controller.sh", Port)
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            });
+            Assert.True(App.Wait(() => File.Exists(Port)), "the controller's port did not appear");
+        }
+
+        public void Send(string line)
+        {
+            process.StandardInput.WriteLine(line);
+            process.StandardInput.Flush();
+        }
+
+        public string Receive()
+        {
+            var line = process.StandardOutput.ReadLineAsync();
+            Assert.True(line.Wait(10000), "nothing reached the controller");
+            return line.Result;
+        }
+
+        public void Dispose()
+        {
+            Process.Start("kill", process.Id.ToString()).WaitForExit();
+            process.WaitForExit(10000);
         }
     }
 }
