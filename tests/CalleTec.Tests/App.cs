@@ -49,10 +49,10 @@ namespace CalleTec.Tests
         {
             Invoke(() =>
             {
-                Get<ComboBox>("ConnectBox").SelectedItem = Controller.Port;
+                Get<ComboBox>("ConnectBox").SelectedItem = StandIn.Port;
                 Get<Button>("ConnectButton").PerformClick();
             });
-            Assert.Equal("Connected: " + Controller.Port, LastLog());
+            Assert.Equal("Connected: " + StandIn.Port, LastLog());
         }
 
         public string LastLog()
@@ -114,22 +114,38 @@ namespace CalleTec.Tests
 namespace CalleTec.Tests
 {
     /// <summary>
-    /// The controller stand-in, started on its own port name.
+    /// A stand-in from stubs/, fed through its standard input and read from its standard output.
     /// </summary>
-    public sealed class Controller : IDisposable
+    public sealed class StandIn : IDisposable
     {
         public const string Port = "/dev/ttyUSB9";
         private readonly Process process;
 
-        public Controller()
+        private StandIn(string path, string arguments)
         {
-            process = Process.Start(new ProcessStartInfo(App.Root + "stubs/controller/controller.sh", Port)
+            process = Process.Start(new ProcessStartInfo(App.Root + path, arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true
             });
+        }
+
+        /// <summary>
+        /// The controller stand-in, on its own port.
+        /// </summary>
+        public static StandIn Controller()
+        {
+            var controller = new StandIn("stubs/controller/controller.sh", Port);
             Assert.True(App.Wait(() => File.Exists(Port)), "the controller's port did not appear");
+            return controller;
+        }
+
+        public static StandIn PMStudio(string readings)
+        {
+            var pmstudio = new StandIn("stubs/PMStudio/PMStudio", "");
+            pmstudio.Send(readings);
+            return pmstudio;
         }
 
         public void Send(string line)
@@ -141,12 +157,16 @@ namespace CalleTec.Tests
         public string Receive()
         {
             var line = process.StandardOutput.ReadLineAsync();
-            Assert.True(line.Wait(10000), "nothing reached the controller");
+            Assert.True(line.Wait(10000), "nothing came from " + process.StartInfo.FileName);
             return line.Result;
         }
 
+        /// <summary>
+        /// Stops it as a user does, so that the controller stand-in removes its port.
+        /// </summary>
         public void Dispose()
         {
+            if (process.HasExited) { return; }
             Process.Start("kill", process.Id.ToString()).WaitForExit();
             process.WaitForExit(10000);
         }

@@ -16,12 +16,12 @@ namespace CalleTec.Tests
         public void AClickOnThePortBoxListsTheControllersPort()
         {
             using (var app = new App())
-            using (new Controller())
+            using (StandIn.Controller())
             {
                 var box = app.Get<ComboBox>("ConnectBox");
                 app.Invoke(() => App.Click(box));
                 string[] listed = app.Invoke(() => box.Items.Cast<string>().ToArray());
-                Assert.Contains(Controller.Port, listed);
+                Assert.Contains(StandIn.Port, listed);
                 Assert.Equal(SerialPort.GetPortNames(), listed);
                 Assert.Equal(0, app.Invoke(() => box.SelectedIndex));
             }
@@ -30,16 +30,16 @@ namespace CalleTec.Tests
         [Fact]
         public void ConnectOpensTheChosenPortAt250000Baud()
         {
-            using (new Controller())
+            using (StandIn.Controller())
             using (var app = new App())
             {
                 app.Connect();
                 var port = app.Get<SerialPort>("port");
                 Assert.True(port.IsOpen);
-                Assert.Equal(Controller.Port, port.PortName);
+                Assert.Equal(StandIn.Port, port.PortName);
                 Assert.Equal(250000, port.BaudRate);
                 Assert.True(app.Invoke(() => app.Get<TextBox>("Console").Enabled && !app.Get<Button>("ConnectButton").Enabled));
-                Assert.Matches("^Connected: " + Controller.Port + ";" + Stamp + "\n$", File.ReadAllText("log.csv"));
+                Assert.Matches("^Connected: " + StandIn.Port + ";" + Stamp + "\n$", File.ReadAllText("log.csv"));
             }
         }
 
@@ -62,7 +62,7 @@ namespace CalleTec.Tests
         [Fact]
         public void RecordsAreChartedAndWrittenToDataAndMessagesToLog()
         {
-            using (var controller = new Controller())
+            using (var controller = StandIn.Controller())
             using (var app = new App())
             {
                 app.Connect();
@@ -83,7 +83,7 @@ namespace CalleTec.Tests
                 Assert.InRange(oxygen.Series[0].Points[0].XValue, before, DateTime.Now.ToOADate());
 
                 Assert.Matches("^1;2.5;3;150.5;140.25;6;7.5;8.25;" + Stamp + ";\n$", File.ReadAllText("data.csv"));
-                Assert.Matches("^Connected: " + Controller.Port + ";" + Stamp + "\nPump started;" + Stamp + "\n;" + Stamp + "\n$",
+                Assert.Matches("^Connected: " + StandIn.Port + ";" + Stamp + "\nPump started;" + Stamp + "\n;" + Stamp + "\n$",
                     File.ReadAllText("log.csv"));
             }
         }
@@ -91,7 +91,7 @@ namespace CalleTec.Tests
         [Fact]
         public void ATypedCommandReachesTheController()
         {
-            using (var controller = new Controller())
+            using (var controller = StandIn.Controller())
             using (var app = new App())
             {
                 app.Connect();
@@ -105,7 +105,7 @@ namespace CalleTec.Tests
         [Fact]
         public void SendingAfterThePortClosedFailsAndEnablesConnect()
         {
-            using (new Controller())
+            using (StandIn.Controller())
             using (var app = new App())
             {
                 app.Connect();
@@ -139,7 +139,7 @@ namespace CalleTec.Tests
         [Fact]
         public void ClosingTheWindowClosesThePort()
         {
-            using (new Controller())
+            using (StandIn.Controller())
             {
                 SerialPort port;
                 using (var app = new App())
