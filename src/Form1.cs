@@ -43,9 +43,9 @@ namespace CalleTec
 
             //Do some chart styling            
             OxygenChart.Legends[0].Position.Auto = false;
-            // Legend position is given in percent of the chart, so X = 100 places it at the right
-            // edge.
-            OxygenChart.Legends[0].Position.X = 100;
+            // Legend position is given in percent of the chart, so X = 100 - Width places it at the
+            // right edge.
+            OxygenChart.Legends[0].Position.X = 75;
             OxygenChart.Legends[0].Position.Y = 0;
             OxygenChart.Legends[0].Position.Width = 25;
             OxygenChart.Legends[0].Position.Height = 20;
