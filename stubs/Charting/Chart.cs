@@ -216,7 +216,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         /// </summary>
         private static void Range(Axis axis, double[] values, out double min, out double max)
         {
-            min = !double.IsNaN(axis.Minimum) ? axis.Minimum : values.Length > 0 ? values.Min() : 0;
+            min = !double.IsNaN(axis.Minimum) ? axis.Minimum : values.Length > 0 ? values.Min() : double.IsNaN(axis.Maximum) ? 0 : axis.Maximum - 1;
             max = !double.IsNaN(axis.Maximum) ? axis.Maximum : values.Length > 0 ? values.Max() : min + 1;
             if (max <= min)
             {
