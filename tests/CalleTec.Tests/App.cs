@@ -109,10 +109,7 @@ namespace CalleTec.Tests
             thread.Join(10000);
         }
     }
-}
 
-namespace CalleTec.Tests
-{
     /// <summary>
     /// A stand-in from stubs/, fed through its standard input and read from its standard output.
     /// </summary>
