@@ -249,18 +249,22 @@ namespace CalleTec
 
         private void ForcefulAsyncWrite(string text, bool isData)
         {
-            try
+            while (true)
             {
-                // Data records and log lines go to separate files in the working directory and are
-                // appended, never overwritten.
-                if (isData) { System.IO.File.AppendAllText("data.csv", text); }
-                else { System.IO.File.AppendAllText("log.csv", text); }
-            }
-            catch
-            {
-                // Retries until the append succeeds, for example while another program has the
-                // file open.
-                ForcefulAsyncWrite(text, isData);
+                try
+                {
+                    // Data records and log lines go to separate files in the working directory and are
+                    // appended, never overwritten.
+                    if (isData) { System.IO.File.AppendAllText("data.csv", text); }
+                    else { System.IO.File.AppendAllText("log.csv", text); }
+                    return;
+                }
+                catch
+                {
+                    // Retries every 100 ms until the append succeeds, for example while another
+                    // program has the file open.
+                    Thread.Sleep(100);
+                }
             }
         }
 
@@ -344,47 +348,45 @@ namespace CalleTec
 
         private void DataInHandler()
         {
-
-            string dataIn = "";
-            try
-            {
-                //Wait for data
-                dataIn = port.ReadLine();
-
-            }
-            catch //break out of during a read fail
-            {
-                // A read on a closed port fails at once, so the loop ends there instead of recursing
-                // without end.
-                if (!port.IsOpen) { return; }
-                DataInHandler();
-                return;
-            }
-
-
-            bool IsData = false;
-            // Any line containing ";" is treated as a measurement record. Everything else is only
-            // logged.
-            if (dataIn.Contains(";"))
-            {
-                IsData = true;
-            }
-
-            //add data to list, thread safe
-            if (OutputList.InvokeRequired)
-            {
-                // AddTextToLog also touches the charts, so the whole call is marshalled to the UI
-                // thread rather than only the list update.
-                OutputList.Invoke(new MethodInvoker(() => AddTextToLog(dataIn, IsData)));
-            }
-            else
-            {
-                AddTextToLog(dataIn, IsData);
-            }
-
-            //Recursive loop because we need to constantly be checking for data
+            //Loop because we need to constantly be checking for data
             //I.e. This is an infinite loop
-            DataInHandler();
+            while (true)
+            {
+                string dataIn = "";
+                try
+                {
+                    //Wait for data
+                    dataIn = port.ReadLine();
+
+                }
+                catch //break out of during a read fail
+                {
+                    // A read fails once the port is closed, e.g. on closing or reconnecting, or once the
+                    // device is gone, so this reader ends there. A reconnect starts a new one.
+                    return;
+                }
+
+
+                bool IsData = false;
+                // Any line containing ";" is treated as a measurement record. Everything else is only
+                // logged.
+                if (dataIn.Contains(";"))
+                {
+                    IsData = true;
+                }
+
+                //add data to list, thread safe
+                if (OutputList.InvokeRequired)
+                {
+                    // AddTextToLog also touches the charts, so the whole call is marshalled to the UI
+                    // thread rather than only the list update.
+                    OutputList.Invoke(new MethodInvoker(() => AddTextToLog(dataIn, IsData)));
+                }
+                else
+                {
+                    AddTextToLog(dataIn, IsData);
+                }
+            }
         }
 
         private IntPtr LaunchThreadStack(string PID)
@@ -426,117 +428,121 @@ namespace CalleTec
 
         private void UpdateOxygenPressure1(VAMemory _vam, IntPtr _EndAddress)
         {
-            //check if PM is still running
-            if (!_vam.CheckProcess())
+            while (true)
             {
-                AddTextToLog("FAILED READING OXYGEN! (PMstudio running?)", false);
-                if (PresensButton1.InvokeRequired)
+                //check if PM is still running
+                if (!_vam.CheckProcess())
                 {
-                    PresensButton1.Invoke(new MethodInvoker(() => PresensButton1.Enabled = true));
+                    AddTextToLog("FAILED READING OXYGEN! (PMstudio running?)", false);
+                    if (PresensButton1.InvokeRequired)
+                    {
+                        PresensButton1.Invoke(new MethodInvoker(() => PresensButton1.Enabled = true));
+                    }
+                    else
+                    {
+                        PresensButton1.Enabled = true;
+                    }
+                    return;
+                }
+                double OxygenPressure = 0.00;
+                try
+                {
+                    // If the pointer chain has gone stale, this read throws. The loop then stops and
+                    // the capture button is enabled again.
+                    OxygenPressure = _vam.ReadDouble(_EndAddress);
+                }
+                catch
+                {
+                    AddTextToLog("FAILED READING OXYGEN! (PMstudio running?)", false);
+                    if (PresensButton1.InvokeRequired)
+                    {
+                        PresensButton1.Invoke(new MethodInvoker(() => PresensButton1.Enabled = true));
+                    }
+                    else
+                    {
+                        PresensButton1.Enabled = true;
+                    }
+                    return;
+                }
+
+                //Write to textbox
+
+                if (OxygenBox1.InvokeRequired)
+                {
+                    OxygenBox1.Invoke(new MethodInvoker(() => OxygenBox1.Text = OxygenPressure.ToString(CultureInfo.InvariantCulture) + " hPa"));
                 }
                 else
                 {
-                    PresensButton1.Enabled = true;
+                    OxygenBox1.Text = OxygenPressure.ToString(CultureInfo.InvariantCulture) + " hPa";
                 }
-                return;
-            }
-            double OxygenPressure = 0.00;
-            try
-            {
-                // If the pointer chain has gone stale, this read throws. The loop then stops and
-                // the capture button is enabled again.
-                OxygenPressure = _vam.ReadDouble(_EndAddress);
-            }
-            catch
-            {
-                AddTextToLog("FAILED READING OXYGEN! (PMstudio running?)", false);
-                if (PresensButton1.InvokeRequired)
+                //Send if serial connected
+                if (port.IsOpen)
                 {
-                    PresensButton1.Invoke(new MethodInvoker(() => PresensButton1.Enabled = true));
+                    // Reading 1 is tagged "p" for the controller. The invariant culture keeps "." as
+                    // the decimal separator on any locale.
+                    SendData("p" + OxygenPressure.ToString(CultureInfo.InvariantCulture));
                 }
-                else
-                {
-                    PresensButton1.Enabled = true;
-                }
-                return;
+                //re-update
+                Thread.Sleep(1000); //loop for continous updating
             }
-
-            //Write to textbox
-
-            if (OxygenBox1.InvokeRequired)
-            {
-                OxygenBox1.Invoke(new MethodInvoker(() => OxygenBox1.Text = OxygenPressure.ToString(CultureInfo.InvariantCulture) + " hPa"));
-            }
-            else
-            {
-                OxygenBox1.Text = OxygenPressure.ToString(CultureInfo.InvariantCulture) + " hPa";
-            }
-            //Send if serial connected
-            if (port.IsOpen)
-            {
-                // Reading 1 is tagged "p" for the controller. The invariant culture keeps "." as
-                // the decimal separator on any locale.
-                SendData("p" + OxygenPressure.ToString(CultureInfo.InvariantCulture));
-            }
-            //re-update
-            Thread.Sleep(1000);
-            UpdateOxygenPressure1(_vam, _EndAddress); //recursive loop for continous updating
         }
 
         private void UpdateOxygenPressure2(VAMemory _vam, IntPtr _EndAddress)
         {
-            //check if PM is still running
-            if (!_vam.CheckProcess())
+            while (true)
             {
-                AddTextToLog("FAILED READING OXYGEN! (PMstudio running?)", false);
-                if (PresensButton2.InvokeRequired)
+                //check if PM is still running
+                if (!_vam.CheckProcess())
                 {
-                    PresensButton2.Invoke(new MethodInvoker(() => PresensButton2.Enabled = true));
+                    AddTextToLog("FAILED READING OXYGEN! (PMstudio running?)", false);
+                    if (PresensButton2.InvokeRequired)
+                    {
+                        PresensButton2.Invoke(new MethodInvoker(() => PresensButton2.Enabled = true));
+                    }
+                    else
+                    {
+                        PresensButton2.Enabled = true;
+                    }
+                    return;
+                }
+                double OxygenPressure = 0.00;
+                try
+                {
+                    OxygenPressure = _vam.ReadDouble(_EndAddress);
+                }
+                catch
+                {
+                    AddTextToLog("FAILED READING OXYGEN! (PMstudio running?)", false);
+                    if (PresensButton2.InvokeRequired)
+                    {
+                        PresensButton2.Invoke(new MethodInvoker(() => PresensButton2.Enabled = true));
+                    }
+                    else
+                    {
+                        PresensButton2.Enabled = true;
+                    }
+                    return;
+                }
+
+                //Write to textbox
+
+                if (OxygenBox2.InvokeRequired)
+                {
+                    OxygenBox2.Invoke(new MethodInvoker(() => OxygenBox2.Text = OxygenPressure.ToString(CultureInfo.InvariantCulture) + " hPa"));
                 }
                 else
                 {
-                    PresensButton2.Enabled = true;
+                    OxygenBox2.Text = OxygenPressure.ToString(CultureInfo.InvariantCulture) + " hPa";
                 }
-                return;
-            }
-            double OxygenPressure = 0.00;
-            try
-            {
-                OxygenPressure = _vam.ReadDouble(_EndAddress);
-            }
-            catch
-            {
-                AddTextToLog("FAILED READING OXYGEN! (PMstudio running?)", false);
-                if (PresensButton2.InvokeRequired)
+                //Send if serial connected
+                if (port.IsOpen)
                 {
-                    PresensButton2.Invoke(new MethodInvoker(() => PresensButton2.Enabled = true));
+                    // Reading 2 is tagged "o" so the controller can tell the two readings apart.
+                    SendData("o" + OxygenPressure.ToString(CultureInfo.InvariantCulture));
                 }
-                else
-                {
-                    PresensButton2.Enabled = true;
-                }
-                return;
+                //re-update
+                Thread.Sleep(1000); //loop for continous updating
             }
-
-            //Write to textbox
-
-            if (OxygenBox2.InvokeRequired)
-            {
-                OxygenBox2.Invoke(new MethodInvoker(() => OxygenBox2.Text = OxygenPressure.ToString(CultureInfo.InvariantCulture) + " hPa"));
-            }
-            else
-            {
-                OxygenBox2.Text = OxygenPressure.ToString(CultureInfo.InvariantCulture) + " hPa";
-            }
-            //Send if serial connected
-            if (port.IsOpen)
-            {
-                // Reading 2 is tagged "o" so the controller can tell the two readings apart.
-                SendData("o" + OxygenPressure.ToString(CultureInfo.InvariantCulture));
-            }
-            //re-update
-            Thread.Sleep(1000);
-            UpdateOxygenPressure2(_vam, _EndAddress); //recursive loop for continous updating
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -85,6 +86,24 @@ namespace CalleTec.Tests
                 Assert.Matches("^1;2.5;3;150.5;140.25;6;7.5;8.25;" + Stamp + ";\n$", File.ReadAllText("data.csv"));
                 Assert.Matches("^Connected: " + StandIn.Port + ";" + Stamp + "\nPump started;" + Stamp + "\n;" + Stamp + "\n$",
                     File.ReadAllText("log.csv"));
+            }
+        }
+
+        [Fact]
+        public void ALogLineWaitsWhileTheLogIsLockedAndIsThenWritten()
+        {
+            using (var app = new App())
+            {
+                using (new FileStream("log.csv", FileMode.Create, FileAccess.Write, FileShare.None))
+                {
+                    app.Form.BeginInvoke(new Action(() =>
+                    {
+                        app.Get<ComboBox>("ConnectBox").SelectedIndex = -1;
+                        app.Get<Button>("ConnectButton").PerformClick();
+                    }));
+                    Thread.Sleep(1000);
+                }
+                Assert.True(App.Wait(() => File.ReadAllText("log.csv").StartsWith("FAILED TO CONNECT!;")), "the line was not written");
             }
         }
 
