@@ -642,6 +642,9 @@ namespace CalleTec
         {
             //Parsing incoming data
             string[] dataInParts = dataInText.Split(';');
+            // A record needs eight fields. A shorter one is not charted, but is still written to
+            // data.csv.
+            if (dataInParts.Length < 8) { return; }
 
             // Values are passed as strings and converted by the chart. All points share the
             // current time, not a time sent by the controller.

@@ -90,6 +90,20 @@ namespace CalleTec.Tests
         }
 
         [Fact]
+        public void AShortRecordIsWrittenButNotChartedAndReadingGoesOn()
+        {
+            using (var controller = StandIn.Controller())
+            using (var app = new App())
+            {
+                app.Connect();
+                controller.Send("1;2;");
+                controller.Send("1;2;3;4;5;6;7;8;");
+                Assert.True(app.WaitFor(() => app.Get<Chart>("ExtraChart").Series[0].Points.Count == 1), "reading stopped");
+                Assert.Matches("^1;2;" + Stamp + ";\n1;2;3;4;5;6;7;8;" + Stamp + ";\n$", File.ReadAllText("data.csv"));
+            }
+        }
+
+        [Fact]
         public void ALogLineWaitsWhileTheLogIsLockedAndIsThenWritten()
         {
             using (var app = new App())
