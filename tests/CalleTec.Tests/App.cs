@@ -55,6 +55,15 @@ namespace CalleTec.Tests
             Assert.Equal("Connected: " + StandIn.Port, LastLog());
         }
 
+        /// <summary>
+        /// Presses Connect with no port chosen. Runs on the window's thread.
+        /// </summary>
+        public void ConnectToNoPort()
+        {
+            Get<ComboBox>("ConnectBox").SelectedIndex = -1;
+            Get<Button>("ConnectButton").PerformClick();
+        }
+
         public string LastLog()
         {
             return Invoke(() => Get<ListBox>("OutputList").Items.Cast<string>().LastOrDefault());

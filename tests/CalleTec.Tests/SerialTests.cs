@@ -49,11 +49,7 @@ namespace CalleTec.Tests
         {
             using (var app = new App())
             {
-                app.Invoke(() =>
-                {
-                    app.Get<ComboBox>("ConnectBox").SelectedIndex = -1;
-                    app.Get<Button>("ConnectButton").PerformClick();
-                });
+                app.Invoke(app.ConnectToNoPort);
                 Assert.Equal("FAILED TO CONNECT!", app.LastLog());
                 Assert.True(app.Invoke(() => app.Get<Button>("ConnectButton").Enabled && !app.Get<TextBox>("Console").Enabled));
                 Assert.Matches("^FAILED TO CONNECT!;" + Stamp + "\n$", File.ReadAllText("log.csv"));
@@ -110,11 +106,7 @@ namespace CalleTec.Tests
             {
                 using (new FileStream("log.csv", FileMode.Create, FileAccess.Write, FileShare.None))
                 {
-                    app.Form.BeginInvoke(new Action(() =>
-                    {
-                        app.Get<ComboBox>("ConnectBox").SelectedIndex = -1;
-                        app.Get<Button>("ConnectButton").PerformClick();
-                    }));
+                    app.Form.BeginInvoke(new Action(app.ConnectToNoPort));
                     Thread.Sleep(1000);
                 }
                 Assert.True(App.Wait(() => File.ReadAllText("log.csv").StartsWith("FAILED TO CONNECT!;")), "the line was not written");
@@ -156,15 +148,10 @@ namespace CalleTec.Tests
             using (var app = new App())
             {
                 var log = app.Get<ListBox>("OutputList");
-                Action failToConnect = () =>
-                {
-                    app.Get<ComboBox>("ConnectBox").SelectedIndex = -1;
-                    app.Get<Button>("ConnectButton").PerformClick();
-                };
-                app.Invoke(failToConnect);
+                app.Invoke(app.ConnectToNoPort);
                 Assert.Equal(0, app.Invoke(() => log.SelectedIndex));
                 app.Invoke(() => App.Click(app.Get<CheckBox>("AutoscrollBox")));
-                app.Invoke(failToConnect);
+                app.Invoke(app.ConnectToNoPort);
                 Assert.Equal(new[] { 2, 0 }, app.Invoke(() => new[] { log.Items.Count, log.SelectedIndex }));
             }
         }
