@@ -19,7 +19,7 @@ namespace CalleTec
         /// <summary>
         /// Base offset for the pointer chain of oxygen reading 1.
         /// </summary>
-        public static int StaticAddress1 = 1728;
+        public static int StaticAddress1 = 0x6C0;
         /// <summary>
         /// Walked in order. Each entry is added after one 32-bit dereference.
         /// </summary>

@@ -52,7 +52,7 @@ int main(void)
         perror("mmap");
         return 1;
     }
-    reading1 = chain(region + SIZE - 1728, offsets1, 5);
+    reading1 = chain(region + SIZE - 0x6C0, offsets1, 5);
     reading2 = chain(region + SIZE - 0x500, offsets2, 4);
     getcontext(&run_context);
     run_context.uc_stack.ss_sp = region + BLOCKS;
